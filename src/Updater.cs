@@ -1,0 +1,195 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+public sealed class Updater
+{
+	public static string NormalizeVersion(string ie)
+	{
+		return ie.Replace("9ÂDðy", string.Empty).Replace("t9Â…ºðyÕDðy`×Âot9Â…ºðyÙÓ£R9ÂCé¢q9Â…ºðyÕDðy`ÏŸNïc9ÂiÌot9Â…ºðyÙÓ£R9ÂCÔSh«Ò»Sh«ÚNot9Â…ºðyÙÓ£R9ÂCÔx[tÈŸyàÖot9Â…ºðyÕDðy`ÕDðy`ÀNot9Â…ºðyÙÓ£R9Âelá9Àï9ðyÕDðy`Ôü‹Ø[~", string.Empty);
+	}
+	
+	private static bool IsInsideStartupPath(string name)
+	{
+		string basePath = Path.GetFullPath(Application.StartupPath);
+		string baseDir = basePath.EndsWith(Path.DirectorySeparatorChar.ToString()) ? basePath : basePath + Path.DirectorySeparatorChar;
+		string fullPath = Path.GetFullPath(Path.Combine(basePath, name));
+		return fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase);
+	}
+	
+	public static bool ClearStartupFolder()
+	{
+		try
+		{
+			string tb;
+			foreach (FileInfo file in new DirectoryInfo(Application.StartupPath).GetFiles("uldwalker*", SearchOption.AllDirectories))
+			{
+				tb = file.FullName;
+				File.SetAttributes(tb, FileAttributes.Normal);
+				File.Delete(tb);
+			}
+			
+			return true;
+		}
+		catch (Exception err)
+		{
+			MessageBox.Show("Error deleting uldwalker files" + err.Message);
+		}
+		
+		return false;
+	}
+	/** returns if an update was run or not*/
+	public static bool UpdateFromManifest(string tf, bool tg)
+	{
+		if (tf == string.Empty) return false;
+		// clean old updates
+		if(tg){
+			bool delete = ClearStartupFolder();
+		}
+		// download list of files
+		List<FileChange> files = new List<FileChange>();
+		string server = tf;
+		string url;
+		url = server;
+		WebClient wc = new WebClient();
+		bool updated = false; 
+		try
+		{
+			string list = wc.DownloadString(url + "file_id.diz");
+			list = list.Replace("\r", string.Empty);
+			string[] strlist = list.Split(new char[] { Convert.ToChar(26) });
+			list = string.Empty;
+			foreach (string filedata in strlist)
+			{
+				string file;
+				file = filedata;
+				if (file.IndexOf(Convert.ToChar(9)) != -1)
+				{
+					file = file.Substring(0, file.IndexOf(Convert.ToChar(9)));
+				}
+				if (file.Trim() != string.Empty)
+				{
+					if (!string.IsNullOrEmpty(list)) list += '\r';
+					list += file.Trim();
+				}
+			}
+			strlist = list.Split(new char[] { '\r' });
+			url = server;
+			// downloading the files
+			List<string> processed = new List<string>();
+			foreach (string file in strlist)
+			{
+				string[] tside = file.Split(new char[]{Convert.ToChar(' ')});
+				string fname = tside[0].Trim();
+				string fvers = tside[1].Trim();
+				// clean the file name because of user typos in the file_id.diz
+				while(fname[0] == '.' || fname[0] == '\\') {
+					fname = fname.Substring(1, fname.Length-1);
+				}
+				if(!IsInsideStartupPath(fname)) {
+					throw new InvalidDataException("File name outside the application folder: " + fname);
+				}
+				
+				// one of these statments can be true at any time, however if force = false it should not download the files
+				if(processed.Contains(fname.ToLowerInvariant())) continue;
+				processed.Add(fname.ToLowerInvariant());
+				
+				bool downf = false;
+				bool oldf = false;
+				string pathorig = Application.StartupPath+"\\"+fname;
+				string path1 = Application.StartupPath+"\\"+fname + DateTime.Now.TimeOfDay.TotalMilliseconds;
+				
+				bool exists = File.Exists(pathorig);
+				
+				// file exists, but should never update it.
+				if(fvers == "ignore") {
+					oldf = exists;
+					if(tg) {
+						if(oldf) {
+							files.Add(new FileChange(pathorig, path1+".old", "ignore"));
+						}
+					}
+					
+				}
+				// download the file only when it is missing
+				else if(fvers == "never") {
+					downf = !exists;
+				}
+				// version checking
+				else if(fvers != string.Empty && fvers[0] == '=' && exists) {
+					FileVersionInfo finfo = FileVersionInfo.GetVersionInfo(pathorig);
+					// forced download mode
+					// force download different versions
+					Version sversion = new Version(fvers.Substring(1, fvers.Length-1));
+					Version fversion = new Version(NormalizeVersion(finfo.FileVersion));
+					downf = sversion != fversion;					
+					oldf = downf;
+					if(tg) {
+						if(downf) {
+							files.Add(new FileChange(pathorig, path1+".old", "update"));
+						}
+					}
+				}
+				// other
+				else if(exists) {
+					FileVersionInfo finfo = FileVersionInfo.GetVersionInfo(pathorig);
+					if(fvers != string.Empty) {
+						Version sversion = new Version(fvers);
+						Version fversion = new Version(NormalizeVersion(finfo.FileVersion));
+						downf = sversion>fversion;
+						oldf = downf;
+						if(tg) {
+							if(downf) {
+								files.Add(new FileChange(pathorig, path1+".old", "update"));
+							}
+						}
+					}
+				}
+				else {
+					downf = true;
+				}
+				if(tg) {
+					if(downf) {
+						wc.DownloadFile(server + fname, path1);
+					}
+					if(oldf) {
+						File.Move(pathorig, path1+".old");
+					}
+					if(downf) {
+						// rename the new file - overwrites the original but backs it up first
+						File.Move(path1, pathorig);
+					}
+				}
+				// declare that an update has occurred if it is relevant
+				if(downf || oldf) {
+					updated = true;
+				}
+			}
+		}
+		catch (Exception err)
+		{
+			if(tg) {
+				MessageBox.Show("Error during update:  "+err.Message+"\r\nServer:`"+url);
+				if(files.Count != 0) MessageBox.Show("Problem with some files that have already been updated has been detected. Attempting to rollback. You may need to reinstall if this fails.");
+				foreach(FileChange x in files) {
+					if(x.GetKind() == "ignore" || x.GetKind()=="update") {
+						if(File.Exists(x.GetSource())) {
+							File.Move(x.GetSource(), x.GetTarget());
+						}
+					}
+				}
+			}
+			else MessageBox.Show("Ryu Updater can't be run because:  "+err.Message+"\r\nServer:`"+url);
+			updated = false;
+		}
+		finally
+		{
+			wc.Dispose();
+			files.Clear();
+		}
+	return updated;
+	}
+}
