@@ -60,7 +60,7 @@ public sealed class Updater
 		{
 			string list = wc.DownloadString(url + "file_id.diz");
 			list = list.Replace("\r", string.Empty);
-			string[] strlist = list.Split(new char[] { Convert.ToChar(26) });
+			string[] strlist = list.Split(new char[] { Convert.ToChar(26), '\n' });
 			list = string.Empty;
 			foreach (string filedata in strlist)
 			{
@@ -177,6 +177,7 @@ public sealed class Updater
 				foreach(FileChange x in files) {
 					if(x.GetKind() == "ignore" || x.GetKind()=="update") {
 						if(File.Exists(x.GetSource())) {
+							File.Delete(x.GetTarget());
 							File.Move(x.GetSource(), x.GetTarget());
 						}
 					}
