@@ -84,7 +84,7 @@ public sealed class Updater
 			{
 				string[] tside = file.Split(new char[]{Convert.ToChar(' ')});
 				string fname = tside[0].Trim();
-				string fvers = tside[1].Trim();
+				string fvers = tside.Length > 1 ? tside[1].Trim() : string.Empty;
 				// clean the file name because of user typos in the file_id.diz
 				while(fname[0] == '.' || fname[0] == '\\') {
 					fname = fname.Substring(1, fname.Length-1);

@@ -51,7 +51,7 @@ public class UpdaterTests : IDisposable
 	[Fact]
 	public void CheckChangesNothingThenApplyBringsEveryLine()
 	{
-		string server = Serve("t_a.txt never\tcomment\r\nt_b.txt never\n", "t_a.txt", "t_b.txt");
+		string server = Serve("t_a.txt never\tcomment\r\nt_b.txt never\nt_c.txt\n", "t_a.txt", "t_b.txt", "t_c.txt");
 		File.WriteAllText(Local("uldwalker_t.tmp"), "left by an old update");
 
 		Assert.True(Updater.UpdateFromManifest(server, false));
@@ -61,6 +61,7 @@ public class UpdaterTests : IDisposable
 		Assert.True(Updater.UpdateFromManifest(server, true));
 		Assert.Equal("new t_a.txt", File.ReadAllText(Local("t_a.txt")));
 		Assert.Equal("new t_b.txt", File.ReadAllText(Local("t_b.txt")));
+		Assert.Equal("new t_c.txt", File.ReadAllText(Local("t_c.txt")));
 		Assert.False(File.Exists(Local("uldwalker_t.tmp")));
 		Assert.False(Updater.UpdateFromManifest(server, false));
 		Assert.Equal(0, messages);
