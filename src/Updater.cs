@@ -7,9 +7,9 @@ using System.Windows.Forms;
 
 public sealed class Updater
 {
-	public static string NormalizeVersion(string ie)
+	public static string NormalizeVersion(string version)
 	{
-		return ie.Replace("9ÂDðy", string.Empty).Replace("t9Â…ºðyÕDðy`×Âot9Â…ºðyÙÓ£R9ÂCé¢q9Â…ºðyÕDðy`ÏŸNïc9ÂiÌot9Â…ºðyÙÓ£R9ÂCÔSh«Ò»Sh«ÚNot9Â…ºðyÙÓ£R9ÂCÔx[tÈŸyàÖot9Â…ºðyÕDðy`ÕDðy`ÀNot9Â…ºðyÙÓ£R9Âelá9Àï9ðyÕDðy`Ôü‹Ø[~", string.Empty);
+		return version.Replace("9ÂDðy", string.Empty).Replace("t9Â…ºðyÕDðy`×Âot9Â…ºðyÙÓ£R9ÂCé¢q9Â…ºðyÕDðy`ÏŸNïc9ÂiÌot9Â…ºðyÙÓ£R9ÂCÔSh«Ò»Sh«ÚNot9Â…ºðyÙÓ£R9ÂCÔx[tÈŸyàÖot9Â…ºðyÕDðy`ÕDðy`ÀNot9Â…ºðyÙÓ£R9Âelá9Àï9ðyÕDðy`Ôü‹Ø[~", string.Empty);
 	}
 	
 	private static bool IsInsideStartupPath(string name)
@@ -24,12 +24,12 @@ public sealed class Updater
 	{
 		try
 		{
-			string tb;
+			string path;
 			foreach (FileInfo file in new DirectoryInfo(Application.StartupPath).GetFiles("uldwalker*", SearchOption.AllDirectories))
 			{
-				tb = file.FullName;
-				File.SetAttributes(tb, FileAttributes.Normal);
-				File.Delete(tb);
+				path = file.FullName;
+				File.SetAttributes(path, FileAttributes.Normal);
+				File.Delete(path);
 			}
 			
 			return true;
@@ -42,16 +42,15 @@ public sealed class Updater
 		return false;
 	}
 	/** returns if an update was run or not*/
-	public static bool UpdateFromManifest(string tf, bool tg)
+	public static bool UpdateFromManifest(string server, bool force)
 	{
-		if (tf == string.Empty) return false;
+		if (server == string.Empty) return false;
 		// clean old updates
-		if(tg){
+		if(force){
 			bool delete = ClearStartupFolder();
 		}
 		// download list of files
 		List<FileChange> files = new List<FileChange>();
-		string server = tf;
 		string url;
 		url = server;
 		WebClient wc = new WebClient();
@@ -82,9 +81,9 @@ public sealed class Updater
 			List<string> processed = new List<string>();
 			foreach (string file in strlist)
 			{
-				string[] tside = file.Split(new char[]{Convert.ToChar(' ')});
-				string fname = tside[0].Trim();
-				string fvers = tside.Length > 1 ? tside[1].Trim() : string.Empty;
+				string[] fields = file.Split(new char[]{Convert.ToChar(' ')});
+				string fname = fields[0].Trim();
+				string fvers = fields.Length > 1 ? fields[1].Trim() : string.Empty;
 				// clean the file name because of user typos in the file_id.diz
 				while(fname[0] == '.' || fname[0] == '\\') {
 					fname = fname.Substring(1, fname.Length-1);
@@ -100,16 +99,16 @@ public sealed class Updater
 				bool downf = false;
 				bool oldf = false;
 				string pathorig = Application.StartupPath+"\\"+fname;
-				string path1 = Application.StartupPath+"\\"+fname + DateTime.Now.TimeOfDay.TotalMilliseconds;
+				string pathnew = Application.StartupPath+"\\"+fname + DateTime.Now.TimeOfDay.TotalMilliseconds;
 				
 				bool exists = File.Exists(pathorig);
 				
 				// file exists, but should never update it.
 				if(fvers == "ignore") {
 					oldf = exists;
-					if(tg) {
+					if(force) {
 						if(oldf) {
-							files.Add(new FileChange(pathorig, path1+".old", "ignore"));
+							files.Add(new FileChange(pathorig, pathnew+".old", "ignore"));
 						}
 					}
 					
@@ -127,9 +126,9 @@ public sealed class Updater
 					Version fversion = new Version(NormalizeVersion(finfo.FileVersion));
 					downf = sversion != fversion;					
 					oldf = downf;
-					if(tg) {
+					if(force) {
 						if(downf) {
-							files.Add(new FileChange(pathorig, path1+".old", "update"));
+							files.Add(new FileChange(pathorig, pathnew+".old", "update"));
 						}
 					}
 				}
@@ -141,9 +140,9 @@ public sealed class Updater
 						Version fversion = new Version(NormalizeVersion(finfo.FileVersion));
 						downf = sversion>fversion;
 						oldf = downf;
-						if(tg) {
+						if(force) {
 							if(downf) {
-								files.Add(new FileChange(pathorig, path1+".old", "update"));
+								files.Add(new FileChange(pathorig, pathnew+".old", "update"));
 							}
 						}
 					}
@@ -151,16 +150,16 @@ public sealed class Updater
 				else {
 					downf = true;
 				}
-				if(tg) {
+				if(force) {
 					if(downf) {
-						wc.DownloadFile(server + fname, path1);
+						wc.DownloadFile(server + fname, pathnew);
 					}
 					if(oldf) {
-						File.Move(pathorig, path1+".old");
+						File.Move(pathorig, pathnew+".old");
 					}
 					if(downf) {
 						// rename the new file - overwrites the original but backs it up first
-						File.Move(path1, pathorig);
+						File.Move(pathnew, pathorig);
 					}
 				}
 				// declare that an update has occurred if it is relevant
@@ -171,7 +170,7 @@ public sealed class Updater
 		}
 		catch (Exception err)
 		{
-			if(tg) {
+			if(force) {
 				MessageBox.Show("Error during update:  "+err.Message+"\r\nServer:`"+url);
 				if(files.Count != 0) MessageBox.Show("Problem with some files that have already been updated has been detected. Attempting to rollback. You may need to reinstall if this fails.");
 				foreach(FileChange x in files) {
