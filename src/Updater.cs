@@ -47,27 +47,24 @@ public sealed class Updater
 		if (server == string.Empty) return false;
 		// clean old updates
 		if(force){
-			bool delete = ClearStartupFolder();
+			ClearStartupFolder();
 		}
 		// download list of files
 		List<FileChange> files = new List<FileChange>();
-		string url;
-		url = server;
 		WebClient wc = new WebClient();
 		bool updated = false; 
 		try
 		{
-			string list = wc.DownloadString(url + "file_id.diz");
+			string list = wc.DownloadString(server + "file_id.diz");
 			list = list.Replace("\r", string.Empty);
-			string[] strlist = list.Split(new char[] { Convert.ToChar(26), '\n' });
+			string[] strlist = list.Split(new char[] { '\x1a', '\n' });
 			list = string.Empty;
 			foreach (string filedata in strlist)
 			{
-				string file;
-				file = filedata;
-				if (file.IndexOf(Convert.ToChar(9)) != -1)
+				string file = filedata;
+				if (file.IndexOf('\t') != -1)
 				{
-					file = file.Substring(0, file.IndexOf(Convert.ToChar(9)));
+					file = file.Substring(0, file.IndexOf('\t'));
 				}
 				if (file.Trim() != string.Empty)
 				{
@@ -76,12 +73,11 @@ public sealed class Updater
 				}
 			}
 			strlist = list.Split(new char[] { '\r' });
-			url = server;
 			// downloading the files
 			List<string> processed = new List<string>();
 			foreach (string file in strlist)
 			{
-				string[] fields = file.Split(new char[]{Convert.ToChar(' ')});
+				string[] fields = file.Split(new char[]{' '});
 				string fname = fields[0].Trim();
 				string fvers = fields.Length > 1 ? fields[1].Trim() : string.Empty;
 				// clean the file name because of user typos in the file_id.diz
@@ -171,7 +167,7 @@ public sealed class Updater
 		catch (Exception err)
 		{
 			if(force) {
-				MessageBox.Show("Error during update:  "+err.Message+"\r\nServer:`"+url);
+				MessageBox.Show("Error during update:  "+err.Message+"\r\nServer:`"+server);
 				if(files.Count != 0) MessageBox.Show("Problem with some files that have already been updated has been detected. Attempting to rollback. You may need to reinstall if this fails.");
 				foreach(FileChange x in files) {
 					if(x.GetKind() == "ignore" || x.GetKind()=="update") {
@@ -182,7 +178,7 @@ public sealed class Updater
 					}
 				}
 			}
-			else MessageBox.Show("Ryu Updater can't be run because:  "+err.Message+"\r\nServer:`"+url);
+			else MessageBox.Show("Ryu Updater can't be run because:  "+err.Message+"\r\nServer:`"+server);
 			updated = false;
 		}
 		finally
