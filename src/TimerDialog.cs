@@ -17,8 +17,7 @@ public sealed partial class TimerDialog : Form
         // Lets the Esc key close the dialog through the cancel handler, leaving the setting
         // unchanged.
         this.CancelButton = this.btn_cancel;
-        int zt = GP.DockHost.TimeForm;
-        switch (zt)
+        switch (GP.DockHost.TimeForm)
         {
             case 1:
                 this.rdbt1.Checked = true;
@@ -55,7 +54,6 @@ public sealed partial class TimerDialog : Form
                 this.rdbt3.Checked = true;
                 break;
         }
-        return;
     }
 
     private void btn_ok_Click(object sender, EventArgs e)
