@@ -20,7 +20,7 @@ public sealed class Updater
 		return fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase);
 	}
 	
-	public static bool ClearStartupFolder()
+	public static bool DeleteUldwalkerFiles()
 	{
 		try
 		{
@@ -47,7 +47,7 @@ public sealed class Updater
 		if (server == string.Empty) return false;
 		// clean old updates
 		if(force){
-			ClearStartupFolder();
+			DeleteUldwalkerFiles();
 		}
 		// download list of files
 		List<FileChange> files = new List<FileChange>();
